@@ -1,0 +1,39 @@
+using BepInEx;
+using BepInEx.Logging;
+using OtherLoader;
+using System.IO;
+using System.Reflection;
+using HarmonyLib;
+using Sodalite.Api;
+
+namespace TalsaRa.CZ_SHADOW2_COMPACT
+{
+    [BepInPlugin(ModInfo.PLUGIN_GUID, ModInfo.PLUGIN_NAME, ModInfo.PLUGIN_VERSION)]
+    public partial class CZ_SHADOW2_COMPACTPlugin : BaseUnityPlugin
+    {
+        
+        private void Awake()
+        {
+            // Assigned before LoadAssets so patches and loaders that log through the static Logger
+            // find it set.
+            Logger = base.Logger;
+            LoadAssets();
+        }
+        
+        /// <summary>
+        /// Folder of this plugin's assembly; bundle paths resolve relative to it.
+        /// </summary>
+        public static string BasePath { get; } = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+
+        private void LoadAssets()
+        {
+            // Patches are applied before assets register, so patched game code is in place when
+            // the item loads.
+            Harmony.CreateAndPatchAll(Assembly.GetExecutingAssembly(), "TalsaRa.CZ_SHADOW2_COMPACT");
+            OtherLoader.OtherLoader.RegisterDirectLoad(BasePath, "TalsaRa.CZ_SHADOW2_COMPACT", "", "", 
+                "czshadow2", "");
+            
+            GameAPI.PreloadAllAssets(Path.Combine(BasePath, "mw_cz_shadow2_compact"));
+        }
+    }
+}
