@@ -8,10 +8,17 @@ using Sodalite.Api;
 
 namespace TalsaRa.CZ_SHADOW2_COMPACT
 {
+    internal static class ModInfo
+    {
+        public const string PLUGIN_GUID = "TalsaRa.CZ_SHADOW2_COMPACT";
+        public const string PLUGIN_NAME = "CZ_SHADOW2_COMPACT";
+        public const string PLUGIN_VERSION = "1.0.0";
+    }
+
     [BepInPlugin(ModInfo.PLUGIN_GUID, ModInfo.PLUGIN_NAME, ModInfo.PLUGIN_VERSION)]
     public partial class CZ_SHADOW2_COMPACTPlugin : BaseUnityPlugin
     {
-        
+        internal new static ManualLogSource Logger;
         private void Awake()
         {
             // Assigned before LoadAssets so patches and loaders that log through the static Logger
