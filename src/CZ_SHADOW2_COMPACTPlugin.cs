@@ -36,8 +36,8 @@ namespace TalsaRa.CZ_SHADOW2_COMPACT
         {
             // Patches are applied before assets register, so patched game code is in place when
             // the item loads.
-            Harmony.CreateAndPatchAll(Assembly.GetExecutingAssembly(), "TalsaRa.CZ_SHADOW2_COMPACT");
-            OtherLoader.OtherLoader.RegisterDirectLoad(BasePath, "TalsaRa.CZ_SHADOW2_COMPACT", "", "", 
+            Harmony.CreateAndPatchAll(Assembly.GetExecutingAssembly(), ModInfo.PLUGIN_GUID);
+            OtherLoader.OtherLoader.RegisterDirectLoad(BasePath, ModInfo.PLUGIN_GUID, "", "", 
                 "czshadow2", "");
             
             GameAPI.PreloadAllAssets(Path.Combine(BasePath, "mw_cz_shadow2_compact"));
